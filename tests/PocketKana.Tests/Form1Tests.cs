@@ -79,10 +79,10 @@ namespace PocketKana.Tests
 			foreach (string script in new[] { "rbKana", "rbGana" })
 			{
 				Get<RadioButton>(script).Checked = true;
-				foreach (string voicing in new[] { "rbDaku dakuStr", "rbHandaku handakuStr", "rbNormal ganaStr" })
+				foreach (string[] voicing in new[] { new[] { "rbDaku", "dakuStr" }, new[] { "rbHandaku", "handakuStr" }, new[] { "rbNormal", "ganaStr" } })
 				{
-					Get<RadioButton>(voicing.Split()[0]).Checked = true;
-					check(Get<string[]>(voicing.Split()[1]));
+					Get<RadioButton>(voicing[0]).Checked = true;
+					check(Get<string[]>(voicing[1]));
 				}
 			}
 		}
