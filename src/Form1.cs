@@ -638,6 +638,11 @@ using System.Threading;
 
 
 		/// <summary>
+		/// The WAV image of the last PlaySound call, pinned while it may still be playing.
+		/// </summary>
+		static GCHandle playing;
+
+		/// <summary>
 		/// Reads the whole WAV resource into memory and passes it to PlaySound. The stream must not
 		/// be null; each handler builds the resource name from the assembly name.
 		/// </summary>
@@ -647,8 +652,15 @@ using System.Threading;
 			stream.Read(bData, 0, (int)stream.Length);
 
 			// The flags 0x0005 combine SND_ASYNC (1) and SND_MEMORY (4). The byte array is treated
-			// as an in-memory WAV image, and the call returns without waiting for playback.
+			// as an in-memory WAV image, and the call returns without waiting for playback, so the
+			// array stays pinned until the next call has stopped its sound.
+			GCHandle pinned = GCHandle.Alloc(bData, GCHandleType.Pinned);
 			WCE_PlaySoundBytes(bData, IntPtr.Zero, 0x0005);
+			if (playing.IsAllocated)
+			{
+				playing.Free();
+			}
+			playing = pinned;
 		}
 
 		private void pictureBox1_Clicked(object sender, EventArgs e)
