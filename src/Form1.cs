@@ -300,11 +300,8 @@ using System.Threading;
 					picLogo = new Bitmap(stream); 
 					picBox[counter].Image = picLogo;
 					picBox[counter].Visible = true;
+					stream.Close();
 				}
-			}
-			if (stream != null)
-			{
-				stream.Close();
 			}
 			return;
 		}
@@ -643,13 +640,14 @@ using System.Threading;
 		static GCHandle playing;
 
 		/// <summary>
-		/// Reads the whole WAV resource into memory and passes it to PlaySound. The stream must not
-		/// be null; each handler builds the resource name from the assembly name.
+		/// Reads the whole WAV resource into memory, closes it and passes it to PlaySound. The
+		/// stream must not be null; each handler builds the resource name from the assembly name.
 		/// </summary>
 		public static void PlayWavResource(Stream stream)
 		{
 			byte[] bData = new byte[stream.Length];
 			stream.Read(bData, 0, (int)stream.Length);
+			stream.Close();
 
 			// The flags 0x0005 combine SND_ASYNC (1) and SND_MEMORY (4). The byte array is treated
 			// as an in-memory WAV image, and the call returns without waiting for playback, so the
