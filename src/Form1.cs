@@ -514,14 +514,14 @@ using System.Threading;
 			// 
 			this.rbKana.Location = new System.Drawing.Point(80, 92);
 			this.rbKana.Text = "Katakana";
-			this.rbKana.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.rbKana.CheckedChanged += new System.EventHandler(this.rbKana_CheckedChanged);
 			// 
 			// rbGana
 			// 
 			this.rbGana.Checked = true;
 			this.rbGana.Location = new System.Drawing.Point(80, 72);
 			this.rbGana.Text = "Hiragana";
-			this.rbGana.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+			this.rbGana.CheckedChanged += new System.EventHandler(this.rbGana_CheckedChanged);
 			// 
 			// label9
 			// 
@@ -1172,11 +1172,11 @@ using System.Threading;
 		}
 
 		/// <summary>
-		/// This is wired to rbKana. CheckedChanged fires on both the radio button being cleared and
-		/// the one being set, so one switch redraws the chart twice. Both calls read the same final
-		/// state, so the result is the same.
+		/// CheckedChanged fires on both the radio button being cleared and the one being set, so one
+		/// switch redraws the chart twice. Both calls read the same final state, so the result is
+		/// the same.
 		/// </summary>
-		private void radioButton2_CheckedChanged(object sender, EventArgs e)
+		private void rbKana_CheckedChanged(object sender, EventArgs e)
 		{
 			// The current voicing choice is kept when the script changes.
 			if (rbNormal.Checked)
@@ -1194,10 +1194,9 @@ using System.Threading;
 		}
 
 		/// <summary>
-		/// This is wired to rbGana and mirrors radioButton2_CheckedChanged. Hiragana is chosen by
-		/// passing true.
+		/// This mirrors rbKana_CheckedChanged. Hiragana is chosen by passing true.
 		/// </summary>
-		private void radioButton1_CheckedChanged(object sender, EventArgs e)
+		private void rbGana_CheckedChanged(object sender, EventArgs e)
 		{
 			if (rbNormal.Checked)
 			{
