@@ -135,8 +135,7 @@ using System.Threading;
 
 			Stream stream;
 			stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("PocketKana.img.logo.bmp");
-			Bitmap bit = new Bitmap(stream); 
-			picLogo.Image = bit;
+			picLogo.Image = new Bitmap(stream);
 			stream.Close();
 
 			int counter;
@@ -229,7 +228,6 @@ using System.Threading;
 		{
 			int counter;
 			Stream stream = null;
-			Bitmap picLogo;
 
 			for (counter = 0;counter<51;counter++)
 			{
@@ -297,8 +295,7 @@ using System.Threading;
 				// from the step above.
 				if (stream != null)
 				{
-					picLogo = new Bitmap(stream); 
-					picBox[counter].Image = picLogo;
+					picBox[counter].Image = new Bitmap(stream);
 					picBox[counter].Visible = true;
 					stream.Close();
 				}
